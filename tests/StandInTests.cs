@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class StandInTests
+{
+    [Fact]
+    public void CatalogPricesAreSummed()
+    {
+        string dir = Mono.TempDir();
+        File.WriteAllText(Path.Combine(dir, "ProductCatalog.xml"),
+            "<catalog><product><productName>A</productName><productPrice>0.99</productPrice></product>" +
+            "<group><product><productPrice>12.50</productPrice></product></group></catalog>");
+        Assert.Contains("Gesamt-Katalogpreis: 13.49", Mono.RunIn(dir, "FindNodesByName").Output);
+    }
+
+    [Theory]
+    [InlineData(false, "Normal\n")]
+    [InlineData(true, "ReadOnly\nDatei ist schreibgeschützt (falscher Test).\nDatei ist schreibgeschützt (richtigerTest).\n")]
+    public void ReadOnlyIsFoundByBothTestsOnlyWhenAlone(bool readOnly, string expected)
+    {
+        string dir = Mono.TempDir();
+        File.WriteAllText(Path.Combine(dir, "data.txt"), "Text");
+        if (readOnly)
+            File.SetUnixFileMode(Path.Combine(dir, "data.txt"), UnixFileMode.UserRead | UnixFileMode.GroupRead | UnixFileMode.OtherRead);
+        Assert.Equal(expected, Mono.RunIn(dir, "Attributes").Output);
+    }
+
+    [Fact]
+    public void EventIsWrittenToTheLog()
+    {
+        string log = Mono.TempDir();
+        var env = new Dictionary<string, string> { ["MONO_EVENTLOG_TYPE"] = "local:" + log };
+        Mono.Start(Mono.Folder("EventLogExample"), env, "mono", Mono.Exe("EventLogExample"));
+        string entry = File.ReadAllText(Directory.GetFiles(Path.Combine(log, "Application"), "*.log").Single());
+        Assert.Contains("Source: EventLogExample", entry);
+        Assert.Contains("Ein einfaches Testereignis.", entry);
+    }
+
+    [Fact]
+    public void PrintersAreListedWithResolutionsAndPaperSizes()
+    {
+        string output = Mono.Run("ListPrinters").Output;
+        Assert.Contains("Drucker: Testdrucker\nUnterstützte Auflösungen:\n  [PrinterResolution X=", output);
+        Assert.Contains("  [PaperSize A4 ", output);
+    }
+
+    [Fact]
+    public void LastErrorOfMessageBoxIsPrintedWithItsMessage()
+    {
+        Assert.Equal((0, "1400\nUngültiges Fensterhandle.\n"), Mono.Run("TestError"));
+    }
+
+    [Fact]
+    public void TotalBytesAreThoseOfTheRootFileSystem()
+    {
+        string total = Mono.Run("GetFreeSpace").Output.Split('\n')[0];
+        string df = Mono.Start("/", null, "df", "-B1", "--output=size", "/").Output.Split('\n')[1].Trim();
+        Assert.Equal(df + "00", new string(total.Where(char.IsDigit).ToArray()));
+    }
+
+    [Fact]
+    public void NotepadIsClosedAfterFiveSeconds()
+    {
+        string stubs = Path.Combine(Mono.Root, "stubs");
+        var env = new Dictionary<string, string> { ["PATH"] = stubs + ":" + Environment.GetEnvironmentVariable("PATH") };
+        string output = Mono.Start(Mono.Folder("TerminateProcessExample"), env, "mono", Mono.Exe("TerminateProcessExample")).Output;
+        Assert.Contains("Notepad mit CloseMainWindow beenden.\n", output);
+        Assert.Contains("Hauptmethode beendet.", output);
+        Assert.Equal(1, Mono.Start("/", null, "pgrep", "-f", "^notepad.exe").Code);
+    }
+}
