@@ -25,7 +25,7 @@ public class StandInTests
         string dir = Mono.TempDir();
         File.WriteAllText(Path.Combine(dir, "data.txt"), "Text");
         if (readOnly)
-            File.SetUnixFileMode(Path.Combine(dir, "data.txt"), UnixFileMode.UserRead | UnixFileMode.GroupRead | UnixFileMode.OtherRead);
+            File.SetAttributes(Path.Combine(dir, "data.txt"), FileAttributes.ReadOnly);
         Assert.Equal(expected, Mono.RunIn(dir, "Attributes").Output);
     }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 // nginx with stubs/nginx.conf and fastcgi-mono-server4 serving 029_part, on loopback.
@@ -64,10 +65,10 @@ public class WebTests : IClassFixture<WebServers>
     }
 
     [Fact]
-    public void SecuredPageShowsTheWindowsUser()
+    public async Task SecuredPageShowsTheWindowsUser()
     {
         using var client = new HttpClient();
-        string page = client.GetStringAsync("http://127.0.0.1:8080/WindowsSecurityTest.aspx").Result;
+        string page = await client.GetStringAsync("http://127.0.0.1:8080/WindowsSecurityTest.aspx");
         Assert.Contains("Sie haben die gesicherte Seite erreicht, " + Environment.UserName + ".", page);
         Assert.Contains("<br>Authentifizierungstyp: ", page);
         Assert.Contains("<br>Administrator: False</span>", page);
