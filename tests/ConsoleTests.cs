@@ -48,7 +48,7 @@ public class ConsoleTests
     public void VariablesAreReadAndExpanded()
     {
         var env = new Dictionary<string, string> { ["Path"] = "/bin:/usr/bin", ["computername"] = "rechner" };
-        string output = Mono.Start(Mono.Folder("VariableExample"), env, "mono", Mono.Exe("VariableExample")).Output;
+        string output = Mono.Run(env, "VariableExample").Output;
         Assert.Contains("Pfad = /bin:/usr/bin\n", output);
         Assert.Contains("Der Pfad auf rechner ist /bin:/usr/bin\n", output);
         Assert.Contains("\nPath = /bin:/usr/bin\n", output);

@@ -28,6 +28,10 @@ static class Mono
     public static (int Code, string Output) Run(string name, params string[] args) =>
         RunIn(Folder(name), name, args);
 
+    // Runs name.exe from its own folder, with these environment variables set.
+    public static (int Code, string Output) Run(IDictionary<string, string> env, string name) =>
+        Start(Folder(name), env, "mono", Exe(name));
+
     public static (int Code, string Output) RunIn(string dir, string name, params string[] args) =>
         Start(dir, null, "mono", new[] { Exe(name) }.Concat(args).ToArray());
 

@@ -34,7 +34,7 @@ public class StandInTests
     {
         string log = Mono.TempDir();
         var env = new Dictionary<string, string> { ["MONO_EVENTLOG_TYPE"] = "local:" + log };
-        Mono.Start(Mono.Folder("EventLogExample"), env, "mono", Mono.Exe("EventLogExample"));
+        Mono.Run(env, "EventLogExample");
         string entry = File.ReadAllText(Directory.GetFiles(Path.Combine(log, "Application"), "*.log").Single());
         Assert.Contains("Source: EventLogExample", entry);
         Assert.Contains("Ein einfaches Testereignis.", entry);
@@ -67,7 +67,7 @@ public class StandInTests
     {
         string stubs = Path.Combine(Mono.Root, "stubs");
         var env = new Dictionary<string, string> { ["PATH"] = stubs + ":" + Environment.GetEnvironmentVariable("PATH") };
-        string output = Mono.Start(Mono.Folder("TerminateProcessExample"), env, "mono", Mono.Exe("TerminateProcessExample")).Output;
+        string output = Mono.Run(env, "TerminateProcessExample").Output;
         Assert.Contains("Notepad mit CloseMainWindow beenden.\n", output);
         Assert.Contains("Hauptmethode beendet.", output);
         Assert.Equal(1, Mono.Start("/", null, "pgrep", "-f", "^notepad.exe").Code);
