@@ -6,14 +6,17 @@ using Xunit;
 
 public class StandInTests
 {
-    [Fact]
-    public void CatalogPricesAreSummed()
+    [Theory]
+    [InlineData("C.UTF-8", "13.49")]
+    [InlineData("de_DE.UTF-8", "13,49")]
+    public void CatalogPricesAreSummed(string lang, string total)
     {
         string dir = Mono.TempDir();
         File.WriteAllText(Path.Combine(dir, "ProductCatalog.xml"),
             "<catalog><product><productName>A</productName><productPrice>0.99</productPrice></product>" +
             "<group><product><productPrice>12.50</productPrice></product></group></catalog>");
-        Assert.Contains("Gesamt-Katalogpreis: 13.49", Mono.RunIn(dir, "FindNodesByName").Output);
+        var env = new Dictionary<string, string> { ["LANG"] = lang };
+        Assert.Contains("Gesamt-Katalogpreis: " + total, Mono.Start(dir, env, "mono", Mono.Exe("FindNodesByName")).Output);
     }
 
     [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 /// <summary>
 /// Sums every productPrice element's text, wherever it sits in the document.
@@ -16,10 +17,9 @@ public class FindNodesByName
     XmlNodeList nodeLst= doc.GetElementsByTagName("productPrice");
     // Sum up prices
     decimal sum = new decimal(0);
-    // Decimal.Parse uses the current culture, so a price like "1.50" can be misread where the
-    // decimal separator differs.
+    // The catalog writes prices with a period, whatever the current culture.
     foreach(XmlNode node in nodeLst)
-    sum+=Decimal.Parse(node.ChildNodes[0].Value);
+    sum+=Decimal.Parse(node.ChildNodes[0].Value, CultureInfo.InvariantCulture);
     // Display message
     Console.WriteLine("Gesamt-Katalogpreis: "+sum.ToString());
     Console.ReadLine();
