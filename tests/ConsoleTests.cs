@@ -107,6 +107,10 @@ public class ConsoleTests
         File.WriteAllText(c, "Inhalt!");
         Assert.Contains("Dateien stimmen überein.", Mono.Run("CompareFiles", a, b).Output);
         Assert.Contains("Keine Übereinstimmung.", Mono.Run("CompareFiles", a, c).Output);
+        // The same files on a read-only mount, for this process alone.
+        string readOnly = Mono.Start(dir, null, "unshare", "-m", "sh", "-c",
+            $"mount --bind . . && mount -o remount,bind,ro . && exec mono '{Mono.Exe("CompareFiles")}' a b").Output;
+        Assert.Contains("Dateien stimmen überein.", readOnly);
     }
 
     [Fact]

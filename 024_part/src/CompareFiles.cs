@@ -13,10 +13,10 @@ public class CompareFiles
 
             // On .NET Framework the parameterless Create returns the default hash algorithm, SHA1.
             HashAlgorithm sha = HashAlgorithm.Create();
-            FileStream stream = new FileStream(args[0], FileMode.Open);
+            FileStream stream = new FileStream(args[0], FileMode.Open, FileAccess.Read);
             byte[] hash = sha.ComputeHash(stream);
             stream.Close();
-            FileStream stream2 = new FileStream(args[1], FileMode.Open);
+            FileStream stream2 = new FileStream(args[1], FileMode.Open, FileAccess.Read);
             // ComputeHash reinitializes the instance, so one object can hash both files.
             byte[] hash2 = sha.ComputeHash(stream2);
             stream2.Close();
