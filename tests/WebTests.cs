@@ -71,6 +71,7 @@ public class WebTests : IClassFixture<WebServers>
         string page = await client.GetStringAsync("http://127.0.0.1:8080/WindowsSecurityTest.aspx");
         Assert.Contains("Sie haben die gesicherte Seite erreicht, " + Environment.UserName + ".", page);
         Assert.Contains("<br>Authentifizierungstyp: ", page);
-        Assert.Contains("<br>Administrator: False</span>", page);
+        // The server runs as root, which Mono counts as the built-in administrator.
+        Assert.Contains("<br>Administrator: True</span>", page);
     }
 }

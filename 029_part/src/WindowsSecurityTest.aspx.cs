@@ -27,7 +27,7 @@ public class WindowsSecurityTest : System.Web.UI.Page
 		WindowsIdentity WinID = (WindowsIdentity) User.Identity;
 
 		/* Mitgliedschaft in einer vorgegebenen Rolle überprüfen */
-		bool blnAdministrator = User.IsInRole("VORDEFINIERT\\Administrators");
+		bool blnAdministrator = ((WindowsPrincipal) User).IsInRole(WindowsBuiltInRole.Administrator);
 
 		/* Benutzerinformationen anzeigen */
 		lblMessage.Text = "Sie haben die gesicherte Seite erreicht, " + User.Identity.Name + ".<br>" +
