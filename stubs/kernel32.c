@@ -1,5 +1,6 @@
 /* Stand-in for the parts of Windows' kernel32.dll that 012 and 015 call, each as its caller
-   declares it: FormatMessage knows the codes the stand-ins set, GetDiskFreeSpaceExA asks statvfs. */
+   declares it: FormatMessage knows the codes the stand-ins set, LocalFree frees its text,
+   GetDiskFreeSpaceExA asks statvfs. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -22,8 +23,15 @@ int32_t FormatMessage(int32_t dwFlags, int32_t lpSource, int32_t dwMessageId, in
 	return 0;
 }
 
+/* Frees a buffer that FormatMessage allocated; NULL means success. */
+void *LocalFree(void *hMem)
+{
+	free(hMem);
+	return NULL;
+}
+
 /* A drive name such as "c:" means the root file system, the system drive here. */
-int64_t GetDiskFreeSpaceExA(const char *lpDirectoryName, int64_t *lpFreeBytesAvailableToCaller,
+int32_t GetDiskFreeSpaceExA(const char *lpDirectoryName, int64_t *lpFreeBytesAvailableToCaller,
 	int64_t *lpTotalNumberOfBytes, int64_t *lpTotalNumberOfFreeBytes)
 {
 	struct statvfs fs;

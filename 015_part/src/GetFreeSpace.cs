@@ -8,7 +8,7 @@ public class GetFreeSpace
     /// receive the caller's available bytes, the total bytes and the free bytes.
     /// </summary>
     [DllImport("kernel32.dll", EntryPoint = "GetDiskFreeSpaceExA")]
-    static extern long GetDiskFreeSpaceEx(string lpDirectoryName,
+    static extern int GetDiskFreeSpaceEx(string lpDirectoryName,
   out long lpFreeBytesAvailableToCaller, out long lpTotalNumberOfBytes,
   out long lpTotalNumberOfFreeBytes);
     static void Main()
