@@ -9,6 +9,6 @@ namespace Recipe15_08
         /// <summary>
         /// Shared placeholder passed by reference for each optional COM argument left unspecified.
         /// </summary>
-        static object n = System.Type.Missing;
+        static object missing = System.Type.Missing;
     }
 }
