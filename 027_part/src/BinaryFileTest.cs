@@ -13,7 +13,7 @@ public class BinaryFileTest
       // characters.
       bw.Write((decimal)124.23);
       bw.Write("Teststring");
-      bw.Write((string)"Teststring 2");
+      bw.Write("Teststring 2");
       bw.Write('!');
 
       bw.Flush();
