@@ -1,5 +1,5 @@
 // Stand-in for the Word interop assembly (Microsoft.Office.Interop.Word), which NuGet does not
-// serve: 001 names only its namespace and calls none of its members.
+// serve: Recipe15_08 names only its namespace and calls none of its members.
 namespace Microsoft.Office.Interop.Word
 {
 }

@@ -1,6 +1,6 @@
-/* Stand-in for the parts of Windows' kernel32.dll that 012 and 015 call, each as its caller
-   declares it: FormatMessage knows the codes the stand-ins set, LocalFree frees its text,
-   GetDiskFreeSpaceExA asks statvfs. */
+/* Stand-in for the parts of Windows' kernel32.dll that TestError and GetFreeSpace call, each as
+   its caller declares it: FormatMessage knows the codes the stand-ins set, LocalFree frees its
+   text, GetDiskFreeSpaceExA asks statvfs. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>

@@ -1,5 +1,5 @@
-/* Stand-in for the part of Windows' user32.dll that 012 calls: MessageBox. It has no windows, so
-   a non-zero hWnd names none. Mono reads errno as the last error of a SetLastError import. */
+/* Stand-in for the part of Windows' user32.dll that TestError calls: MessageBox. It has no windows,
+   so a non-zero hWnd names none. Mono reads errno as the last error of a SetLastError import. */
 #include <errno.h>
 #include <stdint.h>
 #include <stdio.h>

@@ -18,9 +18,8 @@ static class Mono
         return dir;
     }
 
-    // The numbered folder whose bin/ holds name.exe.
-    public static string Folder(string name) =>
-        Directory.GetDirectories(Root, "0*").Single(d => File.Exists(Path.Combine(d, "bin", name + ".exe")));
+    // Each program's folder bears its name.
+    public static string Folder(string name) => Path.Combine(Root, name);
 
     public static string Exe(string name) => Path.Combine(Folder(name), "bin", name + ".exe");
 

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
-// nginx with stubs/nginx.conf and fastcgi-mono-server4 serving 029_part, on loopback.
+// nginx with stubs/nginx.conf and fastcgi-mono-server4 serving WindowsSecurityTest, on loopback.
 public sealed class WebServers : IDisposable
 {
     readonly Process nginx, fastcgi;
@@ -16,7 +16,7 @@ public sealed class WebServers : IDisposable
     {
         nginx = Process.Start(new ProcessStartInfo("nginx", "-p stubs -c nginx.conf") { WorkingDirectory = Mono.Root });
         fastcgi = Process.Start("fastcgi-mono-server4",
-            $"/applications=/:{Path.Combine(Mono.Root, "029_part")} /socket=tcp:127.0.0.1:9000");
+            $"/applications=/:{Path.Combine(Mono.Root, "WindowsSecurityTest")} /socket=tcp:127.0.0.1:9000");
         foreach (int port in new[] { 80, 8080, 9000 })
             for (int tries = 0; !Answers(port) && tries < 100; tries++)
                 Thread.Sleep(200);
